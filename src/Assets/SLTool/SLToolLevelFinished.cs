@@ -14,7 +14,7 @@ public class SLToolLevelFinished : MonoBehaviour
             {
                 // Check every puzzle of this level if it has a difficulty
                 bool valid = true;
-                for (int i = 0; i < 27; i++)
+                for (int i = 1; i <= 20; i++)
                 {
                     if (!cont.model.difficulty.ContainsKey(t.text + "-" + i))
                     {

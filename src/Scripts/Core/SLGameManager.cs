@@ -99,14 +99,14 @@ public class SLGameManager : Singleton<SLGameManager>
 	{
 		model.hearts += hearts;
 		Save ();
-		LeanTween.dispatchEvent (LeanTweenEventsConst.HeartsBrainsUpdated);
+		LeanTween.dispatchEvent ((int)SLEvents.UI_UPDATE);
 	}
 
 	public void AddBrains(int brains)
 	{
 		model.brains += brains;
 		Save ();
-		LeanTween.dispatchEvent (LeanTweenEventsConst.HeartsBrainsUpdated);
+		LeanTween.dispatchEvent ((int)SLEvents.UI_UPDATE);
 	}
 
 	public void DisableAdsFromPurchase()
@@ -308,22 +308,22 @@ public class SLGameManager : Singleton<SLGameManager>
 			{
 				model.hearts = Singleton<SLConfigManager>.Instance.model.initialHearts;
 				CustomDebug.Log ("Setting initial hearts to " + Singleton<SLConfigManager>.Instance.model.initialHearts);
-				LeanTween.dispatchEvent (LeanTweenEventsConst.HeartsBrainsUpdated);
+				LeanTween.dispatchEvent ((int)SLEvents.UI_UPDATE);
 			}
 		}
 	}
 
 	private void OnEnable()
 	{
-		LeanTween.addListener (this.gameObject, (int)LeanTweenEvents.PlayLevel, Callback_Play_Level);
-		LeanTween.addListener (this.gameObject, (int)LeanTweenEvents.PlayDaily, Callback_Play_Daily);
-		LeanTween.addListener (this.gameObject, (int)LeanTweenEvents.ConfigLoaded, Callback_Config_Loaded);
+		LeanTween.addListener (this.gameObject, (int)SLEvents.START_LEVEL, Callback_Play_Level);
+		LeanTween.addListener (this.gameObject, (int)SLEvents.START_DAILY, Callback_Play_Daily);
+		LeanTween.addListener (this.gameObject, (int)SLEvents.CONFIG_LOADED, Callback_Config_Loaded);
 	}
 
 	private void OnDisable()
 	{
-		LeanTween.removeListener (this.gameObject, (int)LeanTweenEvents.PlayLevel, Callback_Play_Level);
-		LeanTween.removeListener (this.gameObject, (int)LeanTweenEvents.PlayDaily, Callback_Play_Daily);
-		LeanTween.removeListener (this.gameObject, (int)LeanTweenEvents.ConfigLoaded, Callback_Config_Loaded);
+		LeanTween.removeListener (this.gameObject, (int)SLEvents.START_LEVEL, Callback_Play_Level);
+		LeanTween.removeListener (this.gameObject, (int)SLEvents.START_DAILY, Callback_Play_Daily);
+		LeanTween.removeListener (this.gameObject, (int)SLEvents.CONFIG_LOADED, Callback_Config_Loaded);
 	}
 }

@@ -77,7 +77,7 @@ public class SLNotificationManager : Singleton<SLNotificationManager> {
 				"No Thanks");
 			SLGameManager.Instance.model.didShowRemindersPopup = true;
 			SLGameManager.Instance.Save();
-			LeanTween.dispatchEvent((int)Events.UPDATE_MODAL_DISPLAYED);
+			LeanTween.dispatchEvent((int)SLEvents.UPDATE_MODAL_DISPLAYED);
 		}
 	}
 
@@ -172,7 +172,7 @@ public class SLNotificationManager : Singleton<SLNotificationManager> {
 		}
 
 
-		LeanTween.dispatchEvent((int)Events.UPDATE_MODAL_DISPLAYED);
+		LeanTween.dispatchEvent((int)SLEvents.UPDATE_MODAL_DISPLAYED);
 	}
 
 	#endregion

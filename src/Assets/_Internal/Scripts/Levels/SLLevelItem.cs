@@ -202,16 +202,16 @@ public class SLLevelItem : MonoBehaviour
     {
         if (data.puzzlesCompleted < 20)
         {
-            LeanTween.dispatchEvent((int) SLEventType.PlayLevel, level);
+            LeanTween.dispatchEvent((int) SLEvents.START_LEVEL, level);
         }
         else
         {
-            LeanTween.dispatchEvent((int) SLEventType.SelectLevelPiece, level);
+            LeanTween.dispatchEvent((int) SLEvents.REPLAY_LEVEL, level);
         }
     }
 
     public void Unlock()
     {
-        LeanTween.dispatchEvent((int) SLEventType.UnlockLevel, level);
+        LeanTween.dispatchEvent((int) SLEvents.UNLOCK_LEVEL, level);
     }
 }

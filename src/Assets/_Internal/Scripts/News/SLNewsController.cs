@@ -57,13 +57,13 @@ public class SLNewsController : MonoBehaviour
 
     void OnEnable()
     {
-        LeanTween.addListener(this.gameObject, (int) SLEventType.UpdateUI, Callback_UpdateUI);
-        LeanTween.addListener(this.gameObject, (int)SLEventType.ConfigLoaded, Callback_ConfigLoaded);
+        LeanTween.addListener(this.gameObject, (int) SLEvents.UI_UPDATE, Callback_UpdateUI);
+        LeanTween.addListener(this.gameObject, (int)SLEvents.CONFIG_LOADED, Callback_ConfigLoaded);
     }
 
     void OnDisable()
     {
-        LeanTween.removeListener(this.gameObject, (int) SLEventType.UpdateUI, Callback_UpdateUI);
-        LeanTween.removeListener(this.gameObject, (int)SLEventType.ConfigLoaded, Callback_ConfigLoaded);
+        LeanTween.removeListener(this.gameObject, (int) SLEvents.UI_UPDATE, Callback_UpdateUI);
+        LeanTween.removeListener(this.gameObject, (int)SLEvents.CONFIG_LOADED, Callback_ConfigLoaded);
     }
 }

@@ -37,7 +37,7 @@ public class SLStoreManager : Singleton<SLStoreManager>, IStoreListener
     protected SLStoreManager() { }
 
     static readonly string saltPrefix = "SALT_PREFIX_PLACEHOLDER";
-    static string url = "http://receipts.example/verify/google/";
+    public static string url = "http://receipts.example/verify/google/";
     static readonly string google_salt = "GOOGLE_SALT_PLACEHOLDER";
 
     // PRODUCT IDS
@@ -192,7 +192,7 @@ public class SLStoreManager : Singleton<SLStoreManager>, IStoreListener
         }
 
         // emit signal that we are done
-        LeanTween.dispatchEvent((int)SLEvent.IAP);
+        LeanTween.dispatchEvent((int)SLEvents.IAP);
     }
 
     public void OnInitializeFailed(InitializationFailureReason error)
@@ -202,6 +202,7 @@ public class SLStoreManager : Singleton<SLStoreManager>, IStoreListener
 
     public PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs args)
     {
+        StartCoroutine(VerifyReceipt(args.purchasedProduct));
         CompletePurchase(args.purchasedProduct.definition.id);
 
         return PurchaseProcessingResult.Complete;

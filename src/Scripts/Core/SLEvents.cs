@@ -1,0 +1,14 @@
+// The ids of the one LeanTween event bus.
+public enum SLEvents
+{
+	GAME_OVER = 0,
+	START_LEVEL = 1,
+	START_DAILY,
+	UI_UPDATE,
+	CONFIG_LOADED,
+	REPLAY_LEVEL,
+	UNLOCK_LEVEL,
+	UPDATE_MODAL_DISPLAYED,
+	IAP,
+	VIDEO_HINT = 10
+}

@@ -1,0 +1,11 @@
+public enum SLColorType
+{
+    Pink,
+    Blue,
+    Orange,
+    Green,
+    Purple,
+    Yellow,
+    Red,
+    Cyan
+}

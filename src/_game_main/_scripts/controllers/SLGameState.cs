@@ -1,0 +1,22 @@
+public enum SLGameState
+{
+    Initialize,
+    SpellStart,
+    SpellWait,
+    SpellRotate,
+    SpellHint,
+    SpellReset,
+    SpellProcess,
+    SpellCheck,
+    SpellEnd,
+    LinkStart,
+    LinkWait,
+    LinkShuffle,
+    LinkHint,
+    LinkReset,
+    LinkProcess,
+    LinkEnd,
+    GameOver,
+    Quit,
+    Next
+}

@@ -1,0 +1,6 @@
+public enum SLGameSubState
+{
+    None,
+    Spell,
+    Link
+}
