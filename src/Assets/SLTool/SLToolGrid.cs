@@ -705,8 +705,8 @@ public class SLToolGrid
                 }
 
                 newGrid[j, gridSize - i - 1] = spellTiles[i, j];
-                newGrid[j, gridSize - i - 1].xPos = gridSize - i - 1;
-                newGrid[j, gridSize - i - 1].yPos = j;
+                newGrid[j, gridSize - i - 1].xPos = j;
+                newGrid[j, gridSize - i - 1].yPos = gridSize - i - 1;
             }
         }
         spellTiles = newGrid;
