@@ -429,7 +429,8 @@ public static class Player
 			{
 				List<string> texts = new List<string>();
 				CollectTexts(go, texts, true);
-				text = string.Join(" ", texts);
+				Image image = go.GetComponent<Image>();
+				text = (string.Join(" ", texts) + (button && !(image is null) ? ColorTag(image.color) : string.Empty)).Trim();
 				if (text.Length == 0 && tile)
 				{
 					text = "_";
@@ -720,19 +721,33 @@ public static class Player
 		List<string> parts = new List<string>();
 		foreach (TMP_Text t in go.GetComponents<TMP_Text>())
 		{
-			if (t.enabled && !string.IsNullOrEmpty(t.text))
+			if (t.enabled && !string.IsNullOrEmpty(t.text) && t.color.a > 0.01f)
 			{
-				parts.Add(t.text);
+				parts.Add(t.text + ColorTag(t.color));
 			}
 		}
 		foreach (Text t in go.GetComponents<Text>())
 		{
-			if (t.enabled && !string.IsNullOrEmpty(t.text))
+			if (t.enabled && !string.IsNullOrEmpty(t.text) && t.color.a > 0.01f)
 			{
-				parts.Add(t.text);
+				parts.Add(t.text + ColorTag(t.color));
 			}
 		}
 		return string.Join(" ", parts).Replace("\r", string.Empty).Replace("\n", " ").Trim();
+	}
+
+	// Marks only the colours the scripts use as signals (green done or on, red off).
+	static string ColorTag(Color c)
+	{
+		if (c.g > 0.5f && c.r < 0.3f && c.b < 0.3f)
+		{
+			return " (green)";
+		}
+		if (c.r > 0.5f && c.g < 0.3f && c.b < 0.3f)
+		{
+			return " (red)";
+		}
+		return string.Empty;
 	}
 
 	// Stable ids: an object keeps its number as long as it lives.
