@@ -101,9 +101,9 @@ public static class RootScene
 		GameObject playRoot = UI("PlayRoot", canvas, 0f, 0f, ScreenWidth, ScreenHeight);
 		logic.playRoot = playRoot;
 
-		SLPanel mainPanel = Panel("MainPanel", playRoot, true);
-		SLPanel levelsPanel = Panel("LevelsPanel", playRoot, true);
-		SLPanel dailyPanel = Panel("DailyPanel", playRoot, true);
+		SLPanel mainPanel = Panel("MainPanel", canvas, true);
+		SLPanel levelsPanel = Panel("LevelsPanel", canvas, true);
+		SLPanel dailyPanel = Panel("DailyPanel", canvas, true);
 		SLPanel optionsPanel = Panel("OptionsPanel", playRoot, true);
 		SLPanel bonusPanel = Panel("BonusPanel", playRoot, true);
 		SLPanel newsPanel = Panel("NewsPanel", playRoot, true);
@@ -112,7 +112,7 @@ public static class RootScene
 		SLPanel help3Panel = Panel("Help3Panel", playRoot, true);
 		SLPanel playHelpPanel = Panel("PlayHelpPanel", playRoot, true);
 		SLPanel secretPanel = Panel("SecretPanel", playRoot, true);
-		// the store is outside playRoot: the game opens it too
+		// the store, main, levels and daily panels are outside playRoot: the game opens them
 		SLPanel storePanel = Panel("StorePanel", canvas, true);
 		logic.mainPanel = mainPanel;
 		logic.levelPanel = levelsPanel;

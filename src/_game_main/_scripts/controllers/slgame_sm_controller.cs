@@ -273,6 +273,7 @@ public class SLGameSMController : StateMachineBehaviour
 	protected virtual IEnumerator Next_Enter()
     {
         StateCheck();
+        _stateMachineInitiated = false;
         logicController.Next();
         yield return null;
     }

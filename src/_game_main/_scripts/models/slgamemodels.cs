@@ -733,7 +733,7 @@ public class SLLinkPool
 
     public int UseHintLetter(string letter)
     {
-        List<SLLinkPoolTile> tiles = poolList.Where(t => !t.isHint && t.letter.ToUpper() == letter.ToUpper()).ToList();
+        List<SLLinkPoolTile> tiles = poolList.Where(t => !t.isHint && !t.isUsed && t.letter.ToUpper() == letter.ToUpper()).ToList();
         if(tiles.IsNullOrEmpty())
         {
             return -1;

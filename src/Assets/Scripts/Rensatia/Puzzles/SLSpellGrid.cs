@@ -310,6 +310,7 @@ public class SLSpellGrid {
 				if(x-1 >= 0 && y+1 <= gridSize-1 && c.Equals(grid[y+1, x-1]) && FindWord(subWord, x-1, y+1, grid)) return true; //lower left
 				if(y+1 <= gridSize-1 && c.Equals(grid[y+1, x]) && FindWord(subWord, x, y+1, grid)) return true; //lower center
 				if(x+1 <= gridSize-1 && y+1 <= gridSize-1 && c.Equals(grid[y+1, x+1]) && FindWord(subWord, x+1, y+1, grid)) return true; //lower right
+				grid[y, x] = word[0].ToString();
 			}
 		}
 		
