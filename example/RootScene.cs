@@ -98,19 +98,21 @@ public static class RootScene
 		MakeButton("Next", gameOverOverlay.gameObject, 0f, -650f, "Next", gameSM.Next);
 
 		// ---------------------------------------------------------------- the menu (playRoot)
+		// the options stay active while a puzzle is played: the reminders popup of a game over updates them
+		SLPanel optionsPanel = Panel("OptionsPanel", canvas, true);
 		GameObject playRoot = UI("PlayRoot", canvas, 0f, 0f, ScreenWidth, ScreenHeight);
 		logic.playRoot = playRoot;
 
 		SLPanel mainPanel = Panel("MainPanel", canvas, true);
 		SLPanel levelsPanel = Panel("LevelsPanel", canvas, true);
 		SLPanel dailyPanel = Panel("DailyPanel", canvas, true);
-		SLPanel optionsPanel = Panel("OptionsPanel", playRoot, true);
+		// the menu shows "How to start" over itself: it is drawn after the main panel
+		SLPanel playHelpPanel = Panel("PlayHelpPanel", canvas, true);
 		SLPanel bonusPanel = Panel("BonusPanel", playRoot, true);
 		SLPanel newsPanel = Panel("NewsPanel", playRoot, true);
 		SLPanel help1Panel = Panel("Help1Panel", playRoot, true);
 		SLPanel help2Panel = Panel("Help2Panel", playRoot, true);
 		SLPanel help3Panel = Panel("Help3Panel", playRoot, true);
-		SLPanel playHelpPanel = Panel("PlayHelpPanel", playRoot, true);
 		SLPanel secretPanel = Panel("SecretPanel", playRoot, true);
 		// the store, main, levels and daily panels are outside playRoot: the game opens them
 		SLPanel storePanel = Panel("StorePanel", canvas, true);

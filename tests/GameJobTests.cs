@@ -45,9 +45,11 @@ public class GameJobTests : WorldTest
 		Assert.Matches(@"\(sound\).* wrong", SpellMenu("PAY"));
 		Assert.True(Visible(Find<SLPlayController>().hint));
 		SpellMenu("LAY");
-		SpellMenu("YAP");
-		Assert.True(Panel("PlayHelpPanel").isVisible);
-		Assert.True(Panel("MainPanel").isVisible);
+		Assert.Contains("How to start", SpellMenu("YAP"));
+		Click(Named("GotIt"));
+		Assert.Contains("Title \"Spell n Link\"", Player.Screen());
+		Assert.Contains("How to play (1/3)", Click(Named("Help")));
+		Assert.DoesNotContain("How to start", Player.Screen());
 	}
 
 	[Fact]
@@ -269,6 +271,8 @@ public class GameJobTests : WorldTest
 		Assert.True(Model.dailyPuzzleCompleteData[DateTime.Now.ToString("yyyy-MM-dd")]);
 		Click(Named("Next"));
 		Assert.True(Panel("DailyPanel").isVisible);
+		Assert.Contains("Today's puzzle is done", Player.Screen());
+		Assert.False(Visible(daily.dailyPlay));
 		Assert.Empty(Model.dailyPuzzleSaveData);
 	}
 

@@ -103,19 +103,26 @@ public class LinkRuleTests : WorldTest
 		Assert.Equal(new[] { "W" }, pool2.poolList.Where(t => t.isUsed).Select(t => t.letter));
 	}
 
-	// A seed with which the link answer's hint picks the free place `index` of `free`.
-	static int SeedPicking(int index, params int[] free)
+	// Answers Yes to the hint with a seed with which it picks the free place `index` of `free`. The seed is set on the UI update
+	// that the answer sends before the game takes the hint, after the level list's juice has drawn from Random.
+	void HintPicking(int index, params int[] free)
 	{
-		for (int seed = 0; ; seed++)
+		int seed = 0;
+		for (; ; seed++)
 		{
 			Random.InitState(seed);
 			List<int> list = free.ToList();
 			list.Shuffle();
 			if (list[0] == index)
 			{
-				return seed;
+				break;
 			}
 		}
+		GameObject seeder = new GameObject("seeder");
+		System.Action<LTEvent> reseed = e => Random.InitState(seed);
+		LeanTween.addListener(seeder, (int)SLEvents.UI_UPDATE, reseed);
+		Alert("Yes");
+		LeanTween.removeListener(seeder, (int)SLEvents.UI_UPDATE, reseed);
 	}
 
 	[Fact]
@@ -128,8 +135,7 @@ public class LinkRuleTests : WorldTest
 		// "five": the F comes from the pool
 		List<SLLinkAnswerTile> places = Places(Logic.linkAnswerRoot);
 		Click(Named("Hint"));
-		Random.InitState(SeedPicking(0, 0, 1, 2, 3));
-		Alert("Yes");
+		HintPicking(0, 0, 1, 2, 3);
 		Assert.True(places[0].isHint);
 		Assert.Equal("F", places[0].letter);
 		SLLinkPoolTile f = PoolTiles.Single(t => t.letter == "F");
@@ -139,8 +145,7 @@ public class LinkRuleTests : WorldTest
 		Tap(Free(Logic.linkPool, "E").gameObject);
 		Assert.Equal("-E--", Logic.linkAnswer.answerData);
 		Click(Named("Hint"));
-		Random.InitState(SeedPicking(3, 2, 3));
-		Alert("Yes");
+		HintPicking(3, 2, 3);
 		Assert.Equal("F--E", Logic.linkAnswer.hintsData);
 		Assert.Equal("----", Logic.linkAnswer.answerData);
 		Assert.True(PoolTiles.Single(t => t.letter == "E").isHint);
@@ -160,8 +165,7 @@ public class LinkRuleTests : WorldTest
 		// "different": the first F of the pool is placed first (wrong), the hint asks for the F of place 3
 		Tap(PoolTiles.First(t => t.letter == "F").gameObject);
 		Click(Named("Hint"));
-		Random.InitState(SeedPicking(2, 1, 2, 3, 4, 5, 6, 7, 8));
-		Alert("Yes");
+		HintPicking(2, 1, 2, 3, 4, 5, 6, 7, 8);
 		Assert.Equal("--F------", Logic.linkAnswer.hintsData);
 		Assert.DoesNotContain(PoolTiles, t => t.letter == "F" && !t.isUsed);
 	}

@@ -40,7 +40,7 @@ public class ModelRuleTests : WorldTest
 		});
 		SpellMenu("PLAY");
 		Click(Items[1].lockObject);
-		Assert.StartsWith("Not Enough Hearts|", AlertText);
+		Assert.StartsWith("Not Enough Hearts|You do not have enough hearts to unlock Level 2.", AlertText);
 		Alert("Buy Hearts");
 		Assert.True(Panel("StorePanel").isVisible);
 		Assert.Equal(55, Model.hearts);
@@ -153,6 +153,20 @@ public class ModelRuleTests : WorldTest
 		Model.hearts = SLGameManager.STARTING_HEARTS;
 		SLConfigManager.Instance.UpdateModel();
 		Assert.Equal(SLGameManager.STARTING_HEARTS, Model.hearts);
+	}
+
+	[Fact]
+	public void FreshInstallGetsTheDaysGiftAfterALateConfigsStartingHearts()
+	{
+		string url = SLConfigManager.url;
+		SLConfigManager.url = fixture.Server.BaseUrl + "missing";
+		StartGame();
+		Assert.Equal(SLGameManager.STARTING_HEARTS, Model.hearts);
+		SLConfigManager.url = url;
+		SLConfigManager.Instance.UpdateModel();
+		Do("wait 0.1");
+		Assert.Equal(250 + 5, Model.hearts);
+		Assert.Equal(1, Model.bonusCurrentDay);
 	}
 
 	[Fact]

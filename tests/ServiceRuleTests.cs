@@ -28,7 +28,7 @@ public class ServiceRuleTests : WorldTest
 		Player.Setup(data, "http://127.0.0.1:" + ServerStandIn.FreePort() + "/", 7, false);
 		StartGame();
 		Assert.False(SLConfigManager.Instance.isLoaded);
-		Assert.Equal(205, Model.hearts);
+		Assert.Equal(SLGameManager.STARTING_HEARTS, Model.hearts);
 		Assert.Equal(SLGameManager.VIDEO_AWARD, SLGameManager.videoAward);
 		Assert.Null(SLConfigManager.Instance.GetCurrentSale(false));
 		Assert.False(Visible(Find<NewsNotice>().notice));
@@ -46,7 +46,7 @@ public class ServiceRuleTests : WorldTest
 		StartGame();
 		Assert.False(SLConfigManager.Instance.isLoaded);
 		Assert.Contains("config is unreadable", log.ToString());
-		Assert.Equal(205, Model.hearts);
+		Assert.Equal(SLGameManager.STARTING_HEARTS, Model.hearts);
 	}
 
 	[Fact]
@@ -183,6 +183,10 @@ public class ServiceRuleTests : WorldTest
 		Assert.StartsWith("Enable Reminders?|", AlertText);
 		Alert("Yes, Enable");
 		Assert.True(Model.reminders && Model.didShowRemindersPopup);
+		Click(Named("Next"));
+		Click(Named("Quit"));
+		Click(Named("Back"));
+		Assert.Contains("Reminders \"Reminders: On\"", Click(Named("Options")));
 		Do("pause");
 		Assert.Equal(8, NotificationManager.Scheduled.Count);
 	}

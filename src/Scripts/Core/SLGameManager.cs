@@ -150,6 +150,7 @@ public class SLGameManager : Singleton<SLGameManager>
 			CustomDebug.Log ("Updating daily puzzle "+currentDailyPuzzle+". Puzzles completed.");
 			SLGameManager.Instance.model.dailyPuzzlesCompleted++;
 			model.dailyPuzzleCompleteData.Add (currentDailyPuzzle, true);
+			LeanTween.dispatchEvent ((int)SLEvents.UI_UPDATE);
 		}
 		else
 		{

@@ -17,6 +17,19 @@ public class SLBonusManager : Singleton<SLBonusManager>
 
 	void Start()
 	{
+		SLGameModel model = Singleton<SLGameManager>.Instance.model;
+		// a fresh install gets the day's gift after the config's starting hearts
+		if (!model.didGiveInitialHearts && model.bonusLastDayPlayed == DateTime.MinValue)
+			LeanTween.addListener (gameObject, (int)SLEvents.CONFIG_LOADED, Callback_Config_Loaded);
+		else
+			CheckBonusDay ();
+	}
+
+	void Callback_Config_Loaded(LTEvent e)
+	{
+		if (!Singleton<SLGameManager>.Instance.model.didGiveInitialHearts)
+			return;
+		LeanTween.removeListener (gameObject, (int)SLEvents.CONFIG_LOADED, Callback_Config_Loaded);
 		CheckBonusDay ();
 	}
 

@@ -162,7 +162,7 @@ public class SLLevelController : MonoBehaviour
         {
             string[] buttons = new string[] { "No Thanks", "Buy Hearts"};
             string title = "Not Enough Hearts";
-            string message = "You do not have enough hearts to unlock Level " + tmpLevel + ". Do you want to buy more?";
+            string message = "You do not have enough hearts to unlock Level " + (tmpLevel + 1) + ". Do you want to buy more?";
 
             EtceteraAndroid.showAlert(title, message, buttons[0], buttons[1]);
         }
