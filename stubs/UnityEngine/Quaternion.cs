@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine (not in this repository): Quaternion (identity, Euler, eulerAngles, products).
-using System;
+// Stand-in for the Unity engine (not in this repository): Quaternion (identity, products).
 using System.Globalization;
 
 namespace UnityEngine
@@ -20,42 +19,6 @@ namespace UnityEngine
 		}
 
 		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
-
-		static Quaternion Axis(float degrees, float ax, float ay, float az)
-		{
-			double half = degrees * Math.PI / 360.0;
-			float s = (float)Math.Sin(half);
-			return new Quaternion(ax * s, ay * s, az * s, (float)Math.Cos(half));
-		}
-
-		// Unity's order: z first, then x, then y.
-		public static Quaternion Euler(float x, float y, float z)
-		{
-			return Axis(y, 0f, 1f, 0f) * Axis(x, 1f, 0f, 0f) * Axis(z, 0f, 0f, 1f);
-		}
-
-		public static Quaternion Euler(Vector3 euler)
-		{
-			return Euler(euler.x, euler.y, euler.z);
-		}
-
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				double sinX = Math.Max(-1.0, Math.Min(1.0, 2.0 * (w * x - y * z)));
-				double ex = Math.Asin(sinX);
-				double ey = Math.Atan2(2.0 * (w * y + x * z), 1.0 - 2.0 * (x * x + y * y));
-				double ez = Math.Atan2(2.0 * (w * z + x * y), 1.0 - 2.0 * (x * x + z * z));
-				return new Vector3(Degrees(ex), Degrees(ey), Degrees(ez));
-			}
-		}
-
-		static float Degrees(double radians)
-		{
-			double d = radians * 180.0 / Math.PI % 360.0;
-			return (float)(d < 0 ? d + 360.0 : d);
-		}
 
 		public static Quaternion Inverse(Quaternion q)
 		{

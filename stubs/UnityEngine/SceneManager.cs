@@ -4,15 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene
-	{
-		public string name { get; internal set; }
-	}
-
 	public static class SceneManager
 	{
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
-		static string activeScene = "";
 		static string pending;
 
 		// The player's builder of a scene (what Unity would load from the scene file).
@@ -40,11 +34,6 @@ namespace UnityEngine.SceneManagement
 			}
 		}
 
-		public static Scene GetActiveScene()
-		{
-			return new Scene { name = activeScene };
-		}
-
 		internal static void LoadPending()
 		{
 			if (pending != null)
@@ -64,13 +53,11 @@ namespace UnityEngine.SceneManagement
 					Lifecycle.DestroyNow(go, true);
 				}
 			}
-			activeScene = sceneName;
 			builders[sceneName]();
 		}
 
 		internal static void ResetState()
 		{
-			activeScene = "";
 			pending = null;
 		}
 	}

@@ -13,11 +13,6 @@ namespace UnityEngine
 		}
 
 		public static float deltaTime { get; internal set; } = 1f / 30f;
-
-		public static int frameCount
-		{
-			get { return EngineHost.frame; }
-		}
 	}
 
 	public static class Input

@@ -34,12 +34,6 @@ namespace UnityEngine
 			set { ownScale = value; }
 		}
 
-		public Vector3 localEulerAngles
-		{
-			get { return ownRotation.eulerAngles; }
-			set { ownRotation = Quaternion.Euler(value); }
-		}
-
 		public Vector3 position
 		{
 			get { return parentTransform is null ? ownPosition : parentTransform.TransformPoint(ownPosition); }
@@ -50,12 +44,6 @@ namespace UnityEngine
 		{
 			get { return parentTransform is null ? ownRotation : parentTransform.rotation * ownRotation; }
 			set { ownRotation = parentTransform is null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
-		}
-
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
 		}
 
 		public Vector3 lossyScale
@@ -90,16 +78,6 @@ namespace UnityEngine
 		public Transform root
 		{
 			get { return parentTransform is null ? this : parentTransform.root; }
-		}
-
-		public int childCount
-		{
-			get { return children.Count; }
-		}
-
-		public Transform GetChild(int index)
-		{
-			return children[index];
 		}
 
 		public void SetParent(Transform parent)

@@ -20,21 +20,6 @@ namespace UnityEngine.Events
 
 		List<PersistentCall> persistent = new List<PersistentCall>();
 
-		public int GetPersistentEventCount()
-		{
-			return persistent.Count;
-		}
-
-		public Object GetPersistentTarget(int index)
-		{
-			return persistent[index].target;
-		}
-
-		public string GetPersistentMethodName(int index)
-		{
-			return persistent[index].method;
-		}
-
 		internal void AddPersistent(Object target, string method, object argument)
 		{
 			persistent.Add(new PersistentCall { target = target, method = method, argument = argument });
