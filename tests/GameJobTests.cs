@@ -102,8 +102,10 @@ public class GameJobTests : WorldTest
 		Assert.NotEqual(letters, Logic.spellGrid.gridLetterData);
 		Assert.All(tiles, t => Assert.Equal(neighbours[t], tiles.Where(o => Adjacent(t, o)).ToList()));
 
-		// a wrong word shakes, a right one is spelled, and the last word cannot be made: the warning
+		// a wrong word shakes (its text comes back, off the world's origin too), a right one is spelled, and the last word cannot be made: the warning
+		Logic.spellRoot.transform.position = new Vector3(1f, 0f, 0f);
 		Assert.Matches(@"\(sound\).* wrong", Swipe(Paths("yoke", GridTiles)[0].Take(3)));
+		Assert.Equal(1f, Logic.spellAnswerText.transform.position.x, 3);
 		Assert.Equal(8, GridTiles.Count);
 		Assert.Equal(string.Empty, Logic.spellAnswerText.text);
 		List<SLSpellGridTile> stuck = Paths("yoke", GridTiles).First(p => Solution(new List<string> { "yolk" }, GridTiles.Except(p).ToList()) == null);
@@ -155,13 +157,16 @@ public class GameJobTests : WorldTest
 		Assert.False(f.isUsed);
 		Assert.Equal("----", Logic.linkAnswer.answerData);
 
-		// a wrong answer shakes and stays; reset empties it
+		// a wrong answer shakes and stays, where it stood off the world's origin; reset empties it
+		Logic.linkRoot.transform.position = new Vector3(1f, 0f, 0f);
+		float answerX = Logic.linkAnswerRoot.transform.position.x;
 		string screen = "";
 		foreach (SLLinkPoolTile t in PoolTiles.Where(t => !"FIVE".Contains(t.letter)).Take(4).ToList())
 		{
 			screen += Tap(t.gameObject);
 		}
 		Assert.Matches(@"\(sound\).* wrong", screen);
+		Assert.Equal(answerX, Logic.linkAnswerRoot.transform.position.x, 3);
 		Assert.Equal(SLGameState.LinkWait, State);
 		Click(Named("Reset"));
 		Alert("Yes, Reset");

@@ -150,7 +150,7 @@ public class SLGameLogicController : MonoBehaviour {
 		MasterAudio.PlaySound("wrong");
 
 		var textXform = spellAnswerText.gameObject.transform;
-		var originalPos = textXform.localPosition;
+		var originalPos = textXform.position;
 
 		var mySequence = DOTween.Sequence();
 		mySequence.Append(textXform.DOMoveX(originalPos.x - 0.3f, 0.05f)).
@@ -169,7 +169,7 @@ public class SLGameLogicController : MonoBehaviour {
 		MasterAudio.PlaySound("wrong");
 
 		var xform = linkAnswerRoot.transform;
-		var originalPos = xform.localPosition;
+		var originalPos = xform.position;
 
 		var mySequence = DOTween.Sequence();
 		mySequence.Append(xform.DOMoveX(originalPos.x - 0.3f, 0.05f)).
