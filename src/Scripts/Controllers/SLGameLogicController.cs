@@ -513,7 +513,7 @@ public class SLGameLogicController : MonoBehaviour {
 		Singleton<SLRatingManager>.Instance.CheckForRating();
 
 		// Do GameOver animations
-		LeanTween.dispatchEvent(0);
+		LeanTween.dispatchEvent((int)SLEvents.GAME_OVER);
 	}
 
 	public void GameOver_Exit() {
@@ -552,7 +552,7 @@ public class SLGameLogicController : MonoBehaviour {
 			levelPanel.Show();
 			playRoot.SetActive(true);
 		} else {
-			LeanTween.dispatchEvent(1, Singleton<SLGameManager>.Instance.currentLevel);
+			LeanTween.dispatchEvent((int)SLEvents.START_LEVEL, Singleton<SLGameManager>.Instance.currentLevel);
 		}
 	}
 
@@ -828,12 +828,12 @@ public class SLGameLogicController : MonoBehaviour {
 	}
 
 	void OnEnable() {
-		LeanTween.addListener(this.gameObject, 10, Callback_Use_Video_Hint);
+		LeanTween.addListener(this.gameObject, (int)SLEvents.VIDEO_HINT, Callback_Use_Video_Hint);
 		Prime31.EtceteraAndroidManager.alertButtonClickedEvent += alertButtonClicked;
 	}
 
 	void OnDisable() {
-		LeanTween.removeListener(this.gameObject, 10, Callback_Use_Video_Hint);
+		LeanTween.removeListener(this.gameObject, (int)SLEvents.VIDEO_HINT, Callback_Use_Video_Hint);
 		Prime31.EtceteraAndroidManager.alertButtonClickedEvent -= alertButtonClicked;
 	}
 
