@@ -492,10 +492,10 @@ public class SLToolGrid
         float dimension = outerGridWidth / workingGridSize * paddingFactor;
 
         float step = paddingFactor * gridYDimension / workingGridSize;
-        float xstep = step * gridSize / -2 + 0.5f * step + h;
-        float ystep = step * gridSize / 2 - 0.5f * step + v;
-        float x = xstep;
-        float y = ystep;
+        float startX = step * gridSize / -2 + 0.5f * step + h;
+        float startY = step * gridSize / 2 - 0.5f * step + v;
+        float x = startX;
+        float y = startY;
 
         spellTiles = new SLToolTile[gridSize, gridSize];
         tilePositions = new Vector3[gridSize, gridSize];
@@ -587,12 +587,12 @@ public class SLToolGrid
                     tile.transform.SetParent(this.root.transform, false);
                     tile.transform.localScale = new Vector3(dimension, dimension, dimension);
 
-                    SLToolTile jumbleTile = tile.GetComponent<SLToolTile>();
-                    jumbleTile.isEmpty = true;
-                    jumbleTile.letter = ".";
-                    jumbleTile.xPos = i;
-                    jumbleTile.yPos = j;
-                    spellTiles[i, j] = jumbleTile;
+                    SLToolTile emptyTile = tile.GetComponent<SLToolTile>();
+                    emptyTile.isEmpty = true;
+                    emptyTile.letter = ".";
+                    emptyTile.xPos = i;
+                    emptyTile.yPos = j;
+                    spellTiles[i, j] = emptyTile;
                 }
             }
         }
@@ -606,7 +606,7 @@ public class SLToolGrid
                 x += step;
             }
 
-            x = xstep;
+            x = startX;
             y -= step;
         }
 

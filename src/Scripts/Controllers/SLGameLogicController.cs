@@ -404,22 +404,22 @@ public class SLGameLogicController : MonoBehaviour {
 		puzzleData.clues.Shuffle();
 
 		// position the clue text
-		var firstrow	= x;
-		var secondrow	= y;
+		var clueX	= x;
+		var clueY	= y;
 		for (var i = 0; i < num; i++) {
 			linkClueText[i].gameObject.SetActive(true);
 			linkClueText[i].text = puzzleData.clues[i].ToUpper();
 			if (i % 2 == 0) {
-				firstrow = x;
+				clueX = x;
 			} else {
-				firstrow = x + xOffset;
+				clueX = x + xOffset;
 			}
-			linkClueText[i].gameObject.transform.localPosition = new Vector3(firstrow, secondrow, -1.0f);
+			linkClueText[i].gameObject.transform.localPosition = new Vector3(clueX, clueY, -1.0f);
 			linkClueText[i].gameObject.transform.localScale = new Vector3(scale * textScaleModifier, scale * textScaleModifier, scale * textScaleModifier);
 			linkClueText[i].gameObject.Pop(UnityEngine.Random.Range(0.05f, 0.15f));
             
 			if (i % 2 == 1 || num < 6) {
-				secondrow -= yOffset;
+				clueY -= yOffset;
 			}
 		}
 

@@ -73,15 +73,15 @@ public abstract class SLModel<T> : SLModel where T:SLModel, new()
 		if (serialized.IsNullOrEmpty ())
 			return new T ();
 
-		T serializedUser = serialized.DeserializeObject<T>(converter);
-		if (serializedUser == null)
+		T loadedModel = serialized.DeserializeObject<T>(converter);
+		if (loadedModel == null)
 		{
-			CustomDebug.Log ("serializedUser is null");
+			CustomDebug.Log ("loadedModel is null");
 			return new T ();
 		}
 
-		serializedUser.PostLoad ();
-		return serializedUser;
+		loadedModel.PostLoad ();
+		return loadedModel;
 	}
 
 	public static T Load(JsonConverter converter)

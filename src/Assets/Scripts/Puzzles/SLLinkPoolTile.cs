@@ -63,7 +63,7 @@ public class SLLinkPoolTile : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Sorting OrderByLayer overlap issue. We do them manually lol.
+		// Sorting "Order in Layer" overlap issue. We do them manually lol.
 		Vector3 srPos = spriteRenderer.gameObject.transform.localPosition;
 		Vector3 textPos = text.gameObject.transform.localPosition;
 		spriteRenderer.gameObject.transform.localPosition = new Vector3(srPos.x, srPos.y, srPos.z + count * -0.01f - 0.001f);

@@ -127,11 +127,11 @@ public class SLLevelItem : MonoBehaviour
             unlockObject.SetActive(true);
         }
 
-        string sSuffix = "unlocked-burnin-" + this.size;
-        string uSuffix = "locked-burnin-" + this.size;
+        string unlockedSpriteName = "unlocked-burnin-" + this.size;
+        string lockedSpriteName = "locked-burnin-" + this.size;
 
-        this.unlockBG.sprite = Resources.Load<Sprite>(sSuffix);
-        this.lockBG.sprite = Resources.Load<Sprite>(uSuffix);
+        this.unlockBG.sprite = Resources.Load<Sprite>(unlockedSpriteName);
+        this.lockBG.sprite = Resources.Load<Sprite>(lockedSpriteName);
 
         // Complete
         this.unlockPuzzlesComplete.text = puzzlesCompleted.ToString();

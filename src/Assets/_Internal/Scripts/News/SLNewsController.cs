@@ -21,27 +21,27 @@ public class SLNewsController : MonoBehaviour
             foreach (SLConfigNews item in SLConfigManager.Instance.model.news)
             {
                 GameObject obj = Instantiate(Resources.Load("Article"), new Vector3(0,0,0), Quaternion.identity) as GameObject;
-                SLArticle item2 = obj.GetComponent<SLArticle>();
+                SLArticle article = obj.GetComponent<SLArticle>();
                 obj.transform.SetParent(articleRoot.transform, false);
 
-                item2.date = item.postDate;
-                item2.title = item.title;
-                item2.message = item.message;
+                article.date = item.postDate;
+                article.title = item.title;
+                article.message = item.message;
 
                 if (item.url.IsNullOrEmpty() == false && item.urlText.IsNullOrEmpty() == false)
                 {
-                    item2.url = item.url;
-                    item2.urlText = item.urlText;
+                    article.url = item.url;
+                    article.urlText = item.urlText;
                 }
             }
         }
         else
         {
             GameObject obj = Instantiate(Resources.Load("Article"), new Vector3(0,0,0), Quaternion.identity) as GameObject;
-            SLArticle item2 = obj.GetComponent<SLArticle>();
+            SLArticle article = obj.GetComponent<SLArticle>();
             obj.transform.SetParent(articleRoot.transform, false);
 
-            item2.message = "Sorry, unable to load news.";
+            article.message = "Sorry, unable to load news.";
         }
     }
 
