@@ -206,6 +206,6 @@ public class SLSpellGridTile : MonoBehaviour
         isUsed = false;
         gameObject.SetActive(true);
         spriteRenderer.DOFade(1, 0);
-        text.gameObject.SetActive(true);;
+        text.gameObject.SetActive(true);
     }
 }

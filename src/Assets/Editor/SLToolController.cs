@@ -196,7 +196,7 @@ public class SLToolController : MonoBehaviour
         if (loaded == false)
         {
             ShowError("Level not loaded.");
-            return;;
+            return;
         }
 
         showColors = false;
@@ -226,7 +226,7 @@ public class SLToolController : MonoBehaviour
         if (loaded == false)
         {
             ShowError("Level not loaded.");
-            return;;
+            return;
         }
 
         this.difficulty = difficulty;
@@ -257,7 +257,7 @@ public class SLToolController : MonoBehaviour
         if (loaded == false)
         {
             ShowError("Level not loaded.");
-            return;;
+            return;
         }
 
         ResetPuzzle();
@@ -276,7 +276,7 @@ public class SLToolController : MonoBehaviour
         if (loaded == false)
         {
             ShowError("Level not loaded.");
-            return;;
+            return;
         }
 
         CustomDebug.Log("Tool Rotating");
@@ -288,7 +288,7 @@ public class SLToolController : MonoBehaviour
         if (loaded == false)
         {
             ShowError("Level not loaded.");
-            return;;
+            return;
         }
         if (showColors == true)
 		{
@@ -305,7 +305,7 @@ public class SLToolController : MonoBehaviour
         if (loaded == false)
         {
             ShowError("Level not loaded.");
-            return;;
+            return;
         }
         if (trackWords == true)
 		{
@@ -340,19 +340,19 @@ public class SLToolController : MonoBehaviour
         if (loaded == false)
         {
             ShowError("Level not loaded.");
-            return;;
+            return;
         }
 
         if (computed == false)
         {
             ShowError("Grid not computed.");
-            return;;
+            return;
         }
 
         if (difficulty == 0)
         {
             ShowError("Missing Difficulty");
-            return;;
+            return;
         }
 
         SetStatus(level + "-" + puzzle + " saved.");
@@ -475,23 +475,19 @@ public class SLToolController : MonoBehaviour
         // Clear First
         ClearPuzzle();
 
-        int l = 0;
-        int p = 0;
         bool foundNextEmpty = false;
 
         if (loadNext == true)
         {
             for(int lev = 1; lev <= 27; lev++)
             {
-                l = lev;
                 for (int pu = 1; pu <= 20; pu++)
                 {
-                    p = pu;
-                    if (model.difficulty.ContainsKey(l + "-" + p) == false) 
+                    if (model.difficulty.ContainsKey(lev + "-" + pu) == false) 
                     {
                         foundNextEmpty = true;
-                        level = l;
-                        puzzle = p;
+                        level = lev;
+                        puzzle = pu;
                         break;
                     }
                 }

@@ -283,15 +283,13 @@ public class SLGameManager : Singleton<SLGameManager>
 
 	public void Callback_Play_Level(LTEvent e)
 	{
-		int playLevel = (int)e.data;
-		currentLevel = playLevel;
+		currentLevel = (int)e.data;
 		Play ();
 	}
 
 	public void Callback_Play_Daily(LTEvent e)
 	{
-		string day = (string)e.data;
-		currentDailyPuzzle = day;
+		currentDailyPuzzle = (string)e.data;
 		PlayDaily ();
 	}
 

@@ -119,7 +119,7 @@ public class SLSpellAnswers {
 
 	public bool isFinished { get { return answers.Count == 0 ? true : false; } }
 	public int answerCount { get { return answers.Count; } }
-	public string lastWord { get { return answerCount > 0 ? answers[0] : string.Empty;; } }
+	public string lastWord { get { return answerCount > 0 ? answers[0] : string.Empty; } }
 	public bool canUseHint { 
 		get { 
 			var w = words.Values.Where(l => l.canUseHint).OrderBy(l => l.hints).ToList();

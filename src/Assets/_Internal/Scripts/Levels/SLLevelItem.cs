@@ -161,15 +161,13 @@ public class SLLevelItem : MonoBehaviour
         Vector4 color = unlockProgressHandle.color;
         unlockProgressHandle.color = new Vector4(color.x, color.y, color.z, 0);
 
-        this.unlockLevel.text = ((int) (level + 1)).ToString();
+        this.unlockLevel.text = (level + 1).ToString();
         this.lockBrainCost.text = "Earn " + brainsNeeded;
     }
 
     // Check to see if it has been updated
     public void UpdateState(bool useJuice = true)
     {
-        int brainsNeeded = level * SLGameManager.LEVEL_BRAIN_COST;
-
         // Check to unlock
         if (this.isLocked == true && SLGameManager.Instance.model.brains >= brainsNeeded)
         {
