@@ -33,8 +33,7 @@ public class SLLinkAnswer
         float xMargin = xSpace / (letterCount);
         float xInitialOffset = ((xMargin * answerText.Length)/-2) + ((0.5f) * xMargin);
 
-        float startX = xInitialOffset;
-        float currentX = startX;
+        float currentX = xInitialOffset;
 
         for (var i=0; i < answerText.Length; i++)
             {
@@ -277,9 +276,8 @@ public class SLLinkAnswer
         List<int> idList = new List<int>();
 
         //for each answer tile get link pool tile
-        foreach (var item in answerTiles)
+        foreach (var tile in answerTiles)
         {
-            SLLinkAnswerTile tile = item;
             if (tile.isUsed)
             {
                 CustomDebug.Log("Adding link for letter " + tile.letter);
@@ -320,7 +318,7 @@ public class SLLinkAnswerTile: MonoBehaviour
             if (_isHint)
             {
                 isUsed = true;
-                spriteRenderer.color = new Color(0.39215687f, 0.39215687f, 0.39215687f);
+                spriteRenderer.color = new Color(100.0f / 255.0f, 100.0f / 255.0f, 100.0f / 255.0f);
             }
         }
     }
