@@ -90,10 +90,10 @@ public class SLSpellGridTile : MonoBehaviour
 
     void Start()
     {
-        Vector3 endValue = spriteRenderer.gameObject.transform.localPosition;
-        Vector3 endValue2 = text.gameObject.transform.localPosition;
-        spriteRenderer.gameObject.transform.localPosition = new Vector3(endValue.x, endValue.y, endValue.z + count * (-0.01f) - 0.001f);
-        text.gameObject.transform.localPosition = new Vector3(endValue2.x, endValue2.y, endValue2.z + count * (-0.01f) - 0.004f);
+        Vector3 srPos = spriteRenderer.gameObject.transform.localPosition;
+        Vector3 textPos = text.gameObject.transform.localPosition;
+        spriteRenderer.gameObject.transform.localPosition = new Vector3(srPos.x, srPos.y, srPos.z + count * (-0.01f) - 0.001f);
+        text.gameObject.transform.localPosition = new Vector3(textPos.x, textPos.y, textPos.z + count * (-0.01f) - 0.004f);
         count++;
     }
     void OnEnable()

@@ -17,21 +17,21 @@ public class SLStartupController : MonoBehaviour
             SLPuzzleDataConst.VerifyPuzzles();
         }
 
-        // Initialize Android API for Google Services Play. Do this before anything else -- just for a sanity check.
+        // Initialize Android API for Google Play Games Services. Do this before anything else -- just for a sanity check.
         PlayGamesPlatform.Activate();
 
         // Check API level for settings correct Etcetera alert dialog theme
-        string apiNumber = Regex.Match(SystemInfo.operatingSystem, @"API-\d+").Value.ToString();
-        string answer = Regex.Match(apiNumber, @"\d+").Value.ToString();
+        string apiNumber = Regex.Match(SystemInfo.operatingSystem, @"API-\d+").Value;
+        string apiLevelText = Regex.Match(apiNumber, @"\d+").Value;
 
-        CustomDebug.Log(SystemInfo.operatingSystem + " ---- (" + answer + ")");
+        CustomDebug.Log(SystemInfo.operatingSystem + " ---- (" + apiLevelText + ")");
 
-        int level;
-        int.TryParse(answer, out level);
+        int apiLevel;
+        int.TryParse(apiLevelText, out apiLevel);
 
-        if(level >= 21) {
+        if(apiLevel >= 21) {
             Prime31.EtceteraAndroid.setAlertDialogTheme(16974373);
-        } else if(level >= 11) {
+        } else if(apiLevel >= 11) {
             Prime31.EtceteraAndroid.setAlertDialogTheme(16973935);
         }
 

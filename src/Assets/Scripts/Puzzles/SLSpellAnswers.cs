@@ -42,7 +42,7 @@ public class SLSpellAnswerWord {
 		float delayNext = 0.15f / tiles.Count;
 		for (int i = 0; i < tiles.Count; i++) {
 			tiles[i].Show(delay);
-			CustomDebug.Log(tiles[i].letter.ToString());
+			CustomDebug.Log(tiles[i].letter);
 			delay += delayNext;
 		}
 	}
@@ -169,17 +169,17 @@ public class SLSpellAnswers {
 
 
 	public bool Hint() {
-		var w = words.Values.Where(l => l.canUseHint).OrderBy(l => l.hints).ToList();
+		var hintable = words.Values.Where(l => l.canUseHint).OrderBy(l => l.hints).ToList();
 
-        if (w.IsNullOrEmpty())
+        if (hintable.IsNullOrEmpty())
             return false;
 
-        int min_hints = w[0].hints;
-        var w2 = w.Where(l => l.hints == min_hints).ToList();
+        int min_hints = hintable[0].hints;
+        var leastHinted = hintable.Where(l => l.hints == min_hints).ToList();
 
-        w2.Shuffle();
+        leastHinted.Shuffle();
 
-        return w2[0].AddHint();
+        return leastHinted[0].AddHint();
     }
 
 	public bool Contains(string word){
@@ -244,7 +244,7 @@ public class SLSpellAnswers {
 				var word = new SLSpellAnswerWord(root, new Vector2(currX, currY), bins[i][j], tileSize);
 				words.Add(bins[i][j].ToLower(), word);
 				currX += tileSize * bins[i][j].Length;
-				currX += tileSize * 0.75f;
+				currX += tileSize * horizontalSpacingPercent;
 			}
 			currY -= spacingY;
 		}

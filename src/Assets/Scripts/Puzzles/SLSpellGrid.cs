@@ -36,14 +36,14 @@ public class SLSpellGrid {
 
 		CustomDebug.Log("Puzzle Size: " + gridSize + " x " + gridSize);
 
-		int mod = gridSize < minGridSide ? minGridSide : gridSize;
+		int workingGridSize = gridSize < minGridSide ? minGridSide : gridSize;
 
-		float scale = tilePadding / mod * boardPadding;
+		float scale = tilePadding / workingGridSize * boardPadding;
 
 		CustomDebug.Log("Scale: " + scale);
 
         // Adjust tileSize to work with padded board
-        float tileSize = boardPadding * gridWidth / mod;
+        float tileSize = boardPadding * gridWidth / workingGridSize;
 
 		float startXPos = (tileSize * gridSize / -2.0f) + 0.5f * tileSize + boardAdjustX;
 		float startYPos = (tileSize * gridSize / 2.0f) - 0.5f * tileSize + boardAdjustY;
