@@ -1,4 +1,4 @@
-// One test a job of the game (DESIGN.md, "The jobs"), played through the player's scenes as a user would.
+// One test a job of the game, played through the player's scenes as a user would.
 using System;
 using System.Collections.Generic;
 using System.Linq;
