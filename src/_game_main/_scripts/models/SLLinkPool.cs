@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using TMPro;
-using DG.Tweening;
-using HedgehogTeam.EasyTouch;
 
 public class SLLinkPool
 {
