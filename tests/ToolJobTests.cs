@@ -152,7 +152,6 @@ public class ToolJobTests : ToolTest
 		Click(Named("Compute"));
 		Click(Named("Hard"));
 		Click(Named("Save"));
-		Do("wait 2");
 		Click(Named("Export"));
 		Assert.Equal("Data exported.", Tool.statusText.text);
 		string text = log.ToString();

@@ -52,6 +52,9 @@ public class ToolRuleTests : ToolTest
 			}
 		}
 		Assert.Equal(n * n - cells.Count, s.Count(c => c == '.'));
+		// neighbouring letters, diagonals too, never share a colour
+		List<SLToolTile> tiles = Grid.words.SelectMany(w => w.tiles).ToList();
+		Assert.DoesNotContain(tiles, a => tiles.Any(b => b != a && System.Math.Abs(a.xPos - b.xPos) <= 1 && System.Math.Abs(a.yPos - b.yPos) <= 1 && a.tileColor == b.tileColor));
 	}
 
 	[Fact]

@@ -320,6 +320,7 @@ public class SLToolController : MonoBehaviour
 	private void SetStatus(string message)
 	{
 		statusText.text = message;
+		StopAllCoroutines();
 		StartCoroutine(ClearStatus());
 	}
 

@@ -653,9 +653,9 @@ public class SLToolGrid
                     colors.Remove(this.spellTiles[x, y - 1].tileColor);
                 }
 
-                if (y < this.gridSize - 1 && x > 0)
+                if (x < this.gridSize - 1 && y > 0)
                 {
-                    colors.Remove(this.spellTiles[x - 1, y + 1].tileColor);
+                    colors.Remove(this.spellTiles[x + 1, y - 1].tileColor);
                 }
 
                 if (x > 0 && y > 0)
