@@ -68,6 +68,10 @@ public class GameJobTests : WorldTest
 		Assert.True(Visible(items[2].lockObject));
 		Assert.Equal("Earn 150", items[2].lockBrainCost.text);
 
+		UnityEngine.UI.Button brains = Named("Brains").GetComponent<UnityEngine.UI.Button>();
+		Assert.Equal(1, AlertsOpened(() => { brains.onClick.Invoke(); brains.onClick.Invoke(); }));
+		Alert("Ok");
+
 		Click(items[2].lockObject);
 		Assert.StartsWith("Level Locked|", AlertText);
 		Alert("Use Hearts");
@@ -147,6 +151,8 @@ public class GameJobTests : WorldTest
 		Assert.Equal(4, places.Count);
 		Assert.Equal("FOUR", Logic.linkClueText[0].text);
 		Assert.Equal("is one less than ____", Logic.linkHintText.text);
+		// each pool tile lies at its own depth
+		Assert.Equal(12, PoolTiles.Select(t => t.spriteRenderer.transform.localPosition.z).Distinct().Count());
 
 		// a pool letter goes to the answer, and back
 		SLLinkPoolTile f = PoolTiles.First(t => t.letter == "F");
@@ -191,6 +197,7 @@ public class GameJobTests : WorldTest
 		Assert.StartsWith("No more hearts!|", AlertText);
 		Assert.Contains("(ad) rewarded video", Alert("Watch Video"));
 		Assert.Equal(2, places.Count(p => p.isHint));
+		Assert.Equal(Logic.linkAnswer.hintsData, SLGameModel.Load().puzzleSaveData.Values.Single().linkHintsData);
 		Assert.Equal(10, Model.hearts);
 		Assert.All(places.Where(p => p.isHint), p => Assert.Equal("FIVE"[places.IndexOf(p)].ToString(), p.letter));
 

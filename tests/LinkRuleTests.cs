@@ -155,6 +155,15 @@ public class LinkRuleTests : WorldTest
 	}
 
 	[Fact]
+	public void NoLinkHintGivesItsAnswerAway()
+	{
+		foreach (SLPuzzleData data in SLPuzzleDataConst.data)
+		{
+			Assert.DoesNotMatch(@"(?i)\b" + data.answer + @"\b", data.hint);
+		}
+	}
+
+	[Fact]
 	public void HintTakesAFreePoolTile()
 	{
 		StartGame(m => m.brains = 75);

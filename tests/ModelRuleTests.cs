@@ -137,6 +137,10 @@ public class ModelRuleTests : WorldTest
 		Assert.DoesNotContain("hearts", PlayerPrefs.GetString("secret"));
 		Assert.Equal(json, SLGameModel.Load(true, "secret").ToString());
 		Assert.Equal(1, SLGameModel.Load(true, "secret").puzzleSaveData["2-9"].spellHintsData["abc"]);
+		// a model loaded under its own key is deleted from there
+		SLGameModel.Load(true, "secret").Delete();
+		Assert.Empty(PlayerPrefs.GetString("secret"));
+		Assert.Equal(json, PlayerPrefs.GetString(SLGameModel.kModelKey));
 
 		// nothing saved, or something unreadable: a new model
 		Assert.Equal(new SLGameModel().hearts, SLGameModel.Load(false, "none").hearts);
@@ -153,6 +157,14 @@ public class ModelRuleTests : WorldTest
 		Model.hearts = SLGameManager.STARTING_HEARTS;
 		SLConfigManager.Instance.UpdateModel();
 		Assert.Equal(SLGameManager.STARTING_HEARTS, Model.hearts);
+	}
+
+	[Fact]
+	public void ConfigStartingHeartsAreSavedWithTheirFlag()
+	{
+		// today's gift was given already: nothing else saves after the config
+		StartGame(m => m.bonusLastDayPlayed = DateTime.Now.Date);
+		Assert.Equal(250, SLGameModel.Load().hearts);
 	}
 
 	[Fact]

@@ -181,6 +181,7 @@ public class ServiceRuleTests : WorldTest
 		SolvePuzzle();
 		Do("wait 1");
 		Assert.StartsWith("Enable Reminders?|", AlertText);
+		Assert.Equal(0, AlertsOpened(SLNotificationManager.Instance.ReminderPopup));
 		Alert("Yes, Enable");
 		Assert.True(Model.reminders && Model.didShowRemindersPopup);
 		Click(Named("Next"));
@@ -205,6 +206,7 @@ public class ServiceRuleTests : WorldTest
 		StartGame();
 		Assert.Null(RatingAfter(21));
 		Assert.StartsWith("Enjoying Spell n Link?|", RatingAfter(40));
+		Assert.Equal(0, AlertsOpened(SLRatingManager.Instance.CheckForRating));
 		Alert("No Thanks");
 		Assert.False(Model.didShowRatingPopup);
 		Assert.StartsWith("Enjoying Spell n Link?|", RatingAfter(80));
@@ -242,6 +244,7 @@ public class ServiceRuleTests : WorldTest
 		Click(Named("Store"));
 		Assert.DoesNotContain("(purchase)", Click(Named("Hearts100")));
 		Assert.StartsWith("|Sorry, the product you want is unavailable", AlertText);
+		Assert.Equal(0, AlertsOpened(Named("Hearts100").GetComponent<UnityEngine.UI.Button>().onClick.Invoke));
 		Assert.Equal(255, Model.hearts);
 	}
 

@@ -203,6 +203,15 @@ public abstract class WorldTest : IDisposable
 		return Do("alert " + button);
 	}
 
+	// The alerts opened while `act` runs and a second and a half passes (the screen shows only the one open).
+	protected static int AlertsOpened(Action act)
+	{
+		EngineHost.TakeReports();
+		act();
+		EngineHost.Run(1.5f);
+		return EngineHost.TakeReports().Count(r => r.StartsWith("(alert) "));
+	}
+
 	protected static string AlertText
 	{
 		get { return EtceteraAndroid.OpenAlert == null ? null : EtceteraAndroid.OpenAlert.Value.title + "|" + EtceteraAndroid.OpenAlert.Value.message; }

@@ -1567,7 +1567,7 @@ public static class SLPuzzleDataConst {
 			),
 			new SLPuzzleData(5, new string[] {"tree", "craft", "grain", "chuck", "cutter"}, 
 				"CCCNKRHUCIATUAGTFRRETETRE", 
-				"can all be associated with wood", 
+				"can all be associated with _", 
 				"wood"
 			),
 			new SLPuzzleData(5, new string[] {"blood", "boat", "like", "time", "span", "line"}, 

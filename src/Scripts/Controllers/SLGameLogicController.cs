@@ -775,8 +775,8 @@ public class SLGameLogicController : MonoBehaviour {
 		if (result) {
 			if (!isVideoHint) {
 				Singleton<SLGameManager>.Instance.AddHearts(-1 * SLGameManager.HINT_HEART_COST);
-				Save();
 			}
+			Save();
 
 			CustomDebug.Log("Using a hint.");
 		} else {

@@ -301,7 +301,6 @@ public class SLGameManager : Singleton<SLGameManager>
 		if (!Singleton<SLGameManager>.Instance.model.didGiveInitialHearts)
 		{
 			Singleton<SLGameManager>.Instance.model.didGiveInitialHearts = true;
-			Singleton<SLGameManager>.Instance.Save ();
 
 			if (model.hearts == STARTING_HEARTS)
 			{
@@ -309,6 +308,7 @@ public class SLGameManager : Singleton<SLGameManager>
 				CustomDebug.Log ("Setting initial hearts to " + Singleton<SLConfigManager>.Instance.model.initialHearts);
 				LeanTween.dispatchEvent ((int)SLEvents.UI_UPDATE);
 			}
+			Singleton<SLGameManager>.Instance.Save ();
 		}
 	}
 

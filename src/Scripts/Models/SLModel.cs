@@ -17,7 +17,7 @@ public abstract class SLModel
 	}
 }
 
-public abstract class SLModel<T> : SLModel where T:SLModel, new()
+public abstract class SLModel<T> : SLModel where T:SLModel<T>, new()
 {
 	[JsonIgnore]
 	public static string kModelKey
@@ -71,15 +71,16 @@ public abstract class SLModel<T> : SLModel where T:SLModel, new()
 			CustomDebug.Log (string.Format ("sensitive model {0}:{1}", key, serialized));
 		}
 		if (serialized.IsNullOrEmpty ())
-			return new T ();
+			return new T { _modelKey = key };
 
 		T loadedModel = serialized.DeserializeObject<T>(converter);
 		if (loadedModel == null)
 		{
 			CustomDebug.Log ("loadedModel is null");
-			return new T ();
+			return new T { _modelKey = key };
 		}
 
+		loadedModel._modelKey = key;
 		loadedModel.PostLoad ();
 		return loadedModel;
 	}

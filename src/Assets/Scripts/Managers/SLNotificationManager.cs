@@ -70,6 +70,7 @@ public class SLNotificationManager : Singleton<SLNotificationManager> {
 		yield return new WaitForSeconds(1);
 		if (!isShowingDialog)
 		{
+			isShowingDialog = true;
 			EtceteraAndroid.showAlert(
 				"Enable Reminders?", 
 				"Thanks for playing! Would you like to enable daily reminders?",

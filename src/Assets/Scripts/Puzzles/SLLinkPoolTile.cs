@@ -66,8 +66,8 @@ public class SLLinkPoolTile : MonoBehaviour {
 		// Sorting "Order in Layer" overlap issue. We do them manually lol.
 		Vector3 srPos = spriteRenderer.gameObject.transform.localPosition;
 		Vector3 textPos = text.gameObject.transform.localPosition;
-		spriteRenderer.gameObject.transform.localPosition = new Vector3(srPos.x, srPos.y, srPos.z + count * -0.01f - 0.001f);
-		text.gameObject.transform.localPosition = new Vector3(textPos.x, textPos.y, textPos.z + count * -0.01f - 0.004f);
+		spriteRenderer.gameObject.transform.localPosition = new Vector3(srPos.x, srPos.y, srPos.z + _id * -0.01f - 0.001f);
+		text.gameObject.transform.localPosition = new Vector3(textPos.x, textPos.y, textPos.z + _id * -0.01f - 0.004f);
 	}
 
 

@@ -44,6 +44,7 @@ public class SLBrainInfo : MonoBehaviour
             string title = string.Empty;
             string message = "Solve puzzles to get more brains! More brains automatically unlocks more levels!";
 
+            isShowingDialog = true;
             EtceteraAndroid.showAlert(title, message, buttons[0]);
         }
     }

@@ -47,7 +47,8 @@ public class SLGoogleSignInOut : MonoBehaviour
 	public void SignIn()
     {
 		Social.localUser.Authenticate((bool success) => {		                                 
-			Singleton<SLGameManager>.Instance.model.didAutoLoginGPGS = true;
+			if (success)
+				Singleton<SLGameManager>.Instance.model.didAutoLoginGPGS = true;
 			Singleton<SLGameManager>.Instance.model.Save();
 			UpdateButtons();
 		});

@@ -52,6 +52,7 @@ public class SLRatingManager : Singleton<SLRatingManager>
             string title = "Enjoying Spell n Link?";
             string message = "Please help us and spread the love by submitting a 5 star rating! Thanks!";
 
+            isShowingDialog = true;
             Prime31.EtceteraAndroid.showAlert(title, message, "No Thanks", "Rate It Now");
         }
     }

@@ -347,6 +347,7 @@ public class SLStoreManager : Singleton<SLStoreManager>, IStoreListener
 
             string title = string.Empty;
 
+            isShowingDialog = true;
             Prime31.EtceteraAndroid.showAlert(title, message, buttons[0]);
         }
     }
@@ -360,6 +361,7 @@ public class SLStoreManager : Singleton<SLStoreManager>, IStoreListener
 
             string title = string.Empty;
             
+            isShowingDialog = true;
             Prime31.EtceteraAndroid.showAlert(title, message, buttons[0]);
         }
     }
